@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace TerrificTyping
+{
+    public partial class speedForm : Form
+    {
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TerrificTyping;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TerrificTyping.Tests
+{
+    public class JobTests : IDisposable
+    {
+        public JobTests()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
+        }
+
+        internal static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        internal static void Raise(object form, string handler, EventArgs e)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
+        }
+
+        // Types one key into the drill box and tells whether the form refused it.
+        internal static bool Type(object form, string handler, char key)
+        {
+            KeyPressEventArgs e = new KeyPressEventArgs(key);
+            Raise(form, handler, e);
+            return e.Handled;
+        }
+
+        [Fact]
+        public void MainWindowListsLessonsAndOpensEachActivity()
+        {
+            Form1 main = new Form1();
+            ListBox list = Field<ListBox>(main, "lstLessons");
+            Assert.Contains("homerow.xml", list.Items.Cast<string>());
+
+            Raise(main, "btnLesson_Click", EventArgs.Empty);
+            Assert.Empty(Application.OpenForms.OfType<lessonViewer>());
+            list.SelectedItem = "homerow.xml";
+            Raise(main, "btnLesson_Click", EventArgs.Empty);
+            Raise(main, "btnPractice_Click", EventArgs.Empty);
+            Assert.Equal(2, Application.OpenForms.OfType<lessonViewer>().Count());
+            Raise(main, "btnSpeed_Click", EventArgs.Empty);
+            Assert.Single(Application.OpenForms.OfType<speedForm>());
+        }
+
+        [Fact]
+        public void LessonDrillEndsInScoreWithMissedKey()
+        {
+            lessonViewer viewer = new lessonViewer(Path.Combine("lessons", "homerow.xml"));
+            viewer.Show();
+            RichTextBox text = Field<RichTextBox>(viewer, "txtText");
+            TextBox input = Field<TextBox>(viewer, "txtInput");
+            Assert.False(input.Visible);
+
+            Raise(viewer, "btnNext_Click", EventArgs.Empty);
+            Assert.True(input.Visible);
+            Assert.True(Type(viewer, "txtInput_KeyPressed", 'x'));
+            while (input.Visible)
+            {
+                foreach (char key in text.Text)
+                {
+                    Type(viewer, "txtInput_KeyPressed", key);
+                }
+            }
+            Assert.Contains("% of the keys correct", text.Text);
+            Assert.EndsWith("trouble with the a  keys. Try to focus on those", text.Text);
+        }
+
+        [Fact]
+        public void PracticeDrillsTenLettersAndRefusesWrongKey()
+        {
+            lessonViewer viewer = new lessonViewer("PRACTICE");
+            viewer.Show();
+            RichTextBox text = Field<RichTextBox>(viewer, "txtText");
+            string line = text.Text;
+            Assert.Matches("^[a-z]{10}$", line);
+            lessonPage page = (lessonPage)Field<System.Collections.ArrayList>(viewer, "pages")[0];
+            Assert.Equal(200, page.probList.Count);
+
+            Assert.False(Type(viewer, "txtInput_KeyPressed", line[0]));
+            text.Select(0, 1);
+            Assert.Equal(System.Drawing.Color.Red, text.SelectionColor);
+            Assert.True(Type(viewer, "txtInput_KeyPressed", '1'));
+            Assert.Equal(line, text.Text);
+            Assert.Equal(1, Field<int>(viewer, "prog"));
+        }
+
+        [Fact]
+        public void SpeedTestCountsWordsAndEndsAfterSixtySeconds()
+        {
+            speedForm speed = new speedForm();
+            speed.Show();
+            RichTextBox text = Field<RichTextBox>(speed, "rtb");
+            Assert.Contains(text.Text, Directory.GetFiles("speed", "*.txt").Select(File.ReadAllText));
+
+            string start = string.Join(" ", text.Text.Split(' ').Take(3)) + " ";
+            foreach (char key in start)
+            {
+                Assert.False(Type(speed, "textBox1_KeyPress", key));
+            }
+            Assert.Equal("3", Field<Label>(speed, "Words").Text);
+            Assert.True(Field<Timer>(speed, "wpmTimer").Enabled);
+
+            for (int i = 0; i < 60; i++)
+            {
+                Raise(speed, "wpmTimer_Tick", EventArgs.Empty);
+            }
+            Assert.StartsWith("FINISHED! Your WPM was: 3\n", text.Text);
+        }
+    }
+}
