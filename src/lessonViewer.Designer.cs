@@ -144,6 +144,10 @@ namespace TerrificTyping
         {
             correctKeys = 0;
             missedKeys = new ArrayList();
+            prog = 0;
+            prob_place = 0;
+            this.txtInput.Text = "";
+            this.txtText.Font = oldfont ?? this.txtText.Font;
             this.txtInput.Visible = false;
             lessonPage p = (lessonPage)pages[i];
             this.txtText.Text = p.text;
@@ -180,7 +184,7 @@ namespace TerrificTyping
                 string next_prob = "";
                 for (int j = 0; j < 10; j++)
                 {
-                    next_prob = next_prob + "" + (char)(97 + r.Next(0, 25));
+                    next_prob = next_prob + "" + (char)(97 + r.Next(0, 26));
                 }
                 problemList.Add(next_prob);
             }
@@ -256,6 +260,7 @@ namespace TerrificTyping
             {
                 place = 0;
             }
+            btnNext.Visible = place + 1 < pages.Count;
             renderPage(place);
         }
 
@@ -266,13 +271,13 @@ namespace TerrificTyping
 
         void showStats()
         {
-            this.btnNext.Visible = true;
+            this.btnNext.Visible = place + 1 < pages.Count;
             this.txtText.Font = oldfont;
             this.to = new Point(0, 0);
             this.from = new Point(0, 0);
             this.pic.Refresh();
             this.txtInput.Visible = false;
-            double point_o_four_ptg = ((double)correctKeys) / (1 + missedKeys.Count + correctKeys) * 100;
+            double point_o_four_ptg = ((double)correctKeys) / (missedKeys.Count + correctKeys) * 100;
             ArrayList keyscore = new ArrayList();
             while (missedKeys.Count > 0)
             {

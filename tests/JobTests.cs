@@ -43,6 +43,33 @@ namespace TerrificTyping.Tests
             return e.Handled;
         }
 
+        // Types every line of the drill on the page, after one wrong key when asked.
+        internal static void TypeDrill(lessonViewer viewer, bool missFirstKey)
+        {
+            if (missFirstKey)
+            {
+                Assert.True(Type(viewer, "txtInput_KeyPressed", '1'));
+            }
+            while (Field<TextBox>(viewer, "txtInput").Visible)
+            {
+                foreach (char key in Field<RichTextBox>(viewer, "txtText").Text)
+                {
+                    Type(viewer, "txtInput_KeyPressed", key);
+                }
+            }
+        }
+
+        // A lesson of two pages, text then a drill of one line, as Form1 would open it.
+        internal static lessonViewer OpenTextThenDrill()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<lesson><page><text>Intro</text></page><page><prob>asdf</prob></page></lesson>");
+            lessonViewer viewer = new lessonViewer(file);
+            File.Delete(file);
+            viewer.Show();
+            return viewer;
+        }
+
         [Fact]
         public void MainWindowListsLessonsAndOpensEachActivity()
         {
@@ -71,14 +98,7 @@ namespace TerrificTyping.Tests
 
             Raise(viewer, "btnNext_Click", EventArgs.Empty);
             Assert.True(input.Visible);
-            Assert.True(Type(viewer, "txtInput_KeyPressed", 'x'));
-            while (input.Visible)
-            {
-                foreach (char key in text.Text)
-                {
-                    Type(viewer, "txtInput_KeyPressed", key);
-                }
-            }
+            TypeDrill(viewer, true);
             Assert.Contains("% of the keys correct", text.Text);
             Assert.EndsWith("trouble with the a  keys. Try to focus on those", text.Text);
         }
@@ -93,6 +113,7 @@ namespace TerrificTyping.Tests
             Assert.Matches("^[a-z]{10}$", line);
             lessonPage page = (lessonPage)Field<System.Collections.ArrayList>(viewer, "pages")[0];
             Assert.Equal(200, page.probList.Count);
+            Assert.Contains(page.probList.Cast<string>(), drill => drill.Contains('z'));
 
             Assert.False(Type(viewer, "txtInput_KeyPressed", line[0]));
             text.Select(0, 1);
@@ -123,6 +144,56 @@ namespace TerrificTyping.Tests
                 Raise(speed, "wpmTimer_Tick", EventArgs.Empty);
             }
             Assert.StartsWith("FINISHED! Your WPM was: 3\n", text.Text);
+        }
+
+        [Fact]
+        public void NextShowsOnlyWhenAPageFollowsAndPagesRenderAnew()
+        {
+            lessonViewer viewer = new lessonViewer(Path.Combine("lessons", "homerow.xml"));
+            viewer.Show();
+            RichTextBox text = Field<RichTextBox>(viewer, "txtText");
+            Button next = Field<Button>(viewer, "btnNext");
+            System.Drawing.Font pageFont = text.Font;
+
+            Raise(viewer, "btnNext_Click", EventArgs.Empty);
+            string firstLine = text.Text;
+            Assert.False(Type(viewer, "txtInput_KeyPressed", firstLine[0]));
+            TextBox input = Field<TextBox>(viewer, "txtInput");
+            input.Text = firstLine.Substring(0, 1);
+            Raise(viewer, "btnPrev_Click", EventArgs.Empty);
+            Assert.True(next.Visible);
+            Assert.Equal(pageFont, text.Font);
+            Raise(viewer, "btnNext_Click", EventArgs.Empty);
+            Assert.Equal(firstLine, text.Text);
+            Assert.Equal("", input.Text);
+            Assert.False(Type(viewer, "txtInput_KeyPressed", firstLine[0]));
+
+            TypeDrill(viewer, false);
+            Assert.True(next.Visible);
+            Raise(viewer, "btnNext_Click", EventArgs.Empty);
+            Assert.False(next.Visible);
+            Raise(viewer, "btnPrev_Click", EventArgs.Empty);
+            Raise(viewer, "btnPrev_Click", EventArgs.Empty);
+            Assert.True(next.Visible);
+
+            lessonViewer endsInDrill = OpenTextThenDrill();
+            Raise(endsInDrill, "btnNext_Click", EventArgs.Empty);
+            TypeDrill(endsInDrill, false);
+            Assert.False(Field<Button>(endsInDrill, "btnNext").Visible);
+        }
+
+        [Fact]
+        public void ScoreIsTheShareOfKeysTypedRight()
+        {
+            lessonViewer perfect = OpenTextThenDrill();
+            Raise(perfect, "btnNext_Click", EventArgs.Empty);
+            TypeDrill(perfect, false);
+            Assert.StartsWith("Excercise Finished! You got 100% of the keys correct.", Field<RichTextBox>(perfect, "txtText").Text);
+
+            lessonViewer oneMiss = OpenTextThenDrill();
+            Raise(oneMiss, "btnNext_Click", EventArgs.Empty);
+            TypeDrill(oneMiss, true);
+            Assert.StartsWith("Excercise Finished! You got 80% of the keys correct.", Field<RichTextBox>(oneMiss, "txtText").Text);
         }
     }
 }
