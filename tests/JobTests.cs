@@ -59,14 +59,24 @@ namespace TerrificTyping.Tests
             }
         }
 
-        // A lesson of two pages, text then a drill of one line, as Form1 would open it.
+        // Opens a lesson, or "PRACTICE", as Form1 does.
+        internal static lessonViewer Open(string file)
+        {
+            lessonViewer viewer = new lessonViewer(file);
+            viewer.Show();
+            // Mono's PictureBox loads an ImageLocation set while it is still loading the last one
+            // on a busy WebClient and throws; a person never turns pages that fast, a test does.
+            Field<PictureBox>(viewer, "pic").WaitOnLoad = true;
+            return viewer;
+        }
+
+        // A lesson of two pages, text then a drill of one line.
         internal static lessonViewer OpenTextThenDrill()
         {
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "<lesson><page><text>Intro</text></page><page><prob>asdf</prob></page></lesson>");
-            lessonViewer viewer = new lessonViewer(file);
+            lessonViewer viewer = Open(file);
             File.Delete(file);
-            viewer.Show();
             return viewer;
         }
 
@@ -90,8 +100,7 @@ namespace TerrificTyping.Tests
         [Fact]
         public void LessonDrillEndsInScoreWithMissedKey()
         {
-            lessonViewer viewer = new lessonViewer(Path.Combine("lessons", "homerow.xml"));
-            viewer.Show();
+            lessonViewer viewer = Open(Path.Combine("lessons", "homerow.xml"));
             RichTextBox text = Field<RichTextBox>(viewer, "txtText");
             TextBox input = Field<TextBox>(viewer, "txtInput");
             Assert.False(input.Visible);
@@ -106,8 +115,7 @@ namespace TerrificTyping.Tests
         [Fact]
         public void PracticeDrillsTenLettersAndRefusesWrongKey()
         {
-            lessonViewer viewer = new lessonViewer("PRACTICE");
-            viewer.Show();
+            lessonViewer viewer = Open("PRACTICE");
             RichTextBox text = Field<RichTextBox>(viewer, "txtText");
             string line = text.Text;
             Assert.Matches("^[a-z]{10}$", line);
@@ -149,8 +157,7 @@ namespace TerrificTyping.Tests
         [Fact]
         public void NextShowsOnlyWhenAPageFollowsAndPagesRenderAnew()
         {
-            lessonViewer viewer = new lessonViewer(Path.Combine("lessons", "homerow.xml"));
-            viewer.Show();
+            lessonViewer viewer = Open(Path.Combine("lessons", "homerow.xml"));
             RichTextBox text = Field<RichTextBox>(viewer, "txtText");
             Button next = Field<Button>(viewer, "btnNext");
             System.Drawing.Font pageFont = text.Font;
