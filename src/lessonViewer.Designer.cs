@@ -149,6 +149,7 @@ namespace TerrificTyping
             this.txtInput.Text = "";
             this.txtText.Font = oldfont ?? this.txtText.Font;
             this.txtInput.Visible = false;
+            this.btnNext.Visible = i + 1 < pages.Count;
             lessonPage p = (lessonPage)pages[i];
             this.txtText.Text = p.text;
             this.pic.ImageLocation = p.img;
@@ -260,7 +261,6 @@ namespace TerrificTyping
             {
                 place = 0;
             }
-            btnNext.Visible = place + 1 < pages.Count;
             renderPage(place);
         }
 
