@@ -154,7 +154,7 @@ namespace TerrificTyping
             this.txtText.Text = p.text;
             this.pic.ImageLocation = p.img;
 
-            if (p.img != "" || p.img != null)
+            if (p.img != "" && p.img != null)
             {
                 try
                 {
@@ -448,7 +448,7 @@ namespace TerrificTyping
                     break;
                 case 'i':
                     to = new Point(352, 191);
-                    from = new Point(180, 81);
+                    from = new Point(280, 81);
                     break;
                 case 'o':
                     to = new Point(398, 221);
@@ -536,6 +536,7 @@ namespace TerrificTyping
             Pen p = new Pen(Color.Green, 10.0f);
             Graphics g = e.Graphics;
             g.DrawLine(p, to, from);
+            p.Dispose();
         }
 
         private void lessonViewer_MouseClick(object sender, MouseEventArgs e)

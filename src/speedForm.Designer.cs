@@ -249,7 +249,7 @@ namespace TerrificTyping
             wpmTimer.Enabled = true;
             char ch = e.KeyChar;
 
-            if (("" + ch) == rtb.Text.Substring(prog, 1))
+            if (prog < rtb.Text.Length && ("" + ch) == rtb.Text.Substring(prog, 1))
             {
 
                 prog++;

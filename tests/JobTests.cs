@@ -71,10 +71,10 @@ namespace TerrificTyping.Tests
         }
 
         // A lesson of two pages, text then a drill of one line.
-        internal static lessonViewer OpenTextThenDrill()
+        internal static lessonViewer OpenTextThenDrill(string drill = "asdf")
         {
             string file = Path.GetTempFileName();
-            File.WriteAllText(file, "<lesson><page><text>Intro</text></page><page><prob>asdf</prob></page></lesson>");
+            File.WriteAllText(file, "<lesson><page><text>Intro</text></page><page><prob>" + drill + "</prob></page></lesson>");
             lessonViewer viewer = Open(file);
             File.Delete(file);
             return viewer;
@@ -110,6 +110,15 @@ namespace TerrificTyping.Tests
             TypeDrill(viewer, true);
             Assert.Contains("% of the keys correct", text.Text);
             Assert.EndsWith("trouble with the a  keys. Try to focus on those", text.Text);
+
+            // The guide line starts at each key of the top row in turn, left to right.
+            lessonViewer topRow = OpenTextThenDrill("uio");
+            Raise(topRow, "btnNext_Click", EventArgs.Empty);
+            int u = Field<System.Drawing.Point>(topRow, "from").X;
+            Type(topRow, "txtInput_KeyPressed", 'u');
+            int i = Field<System.Drawing.Point>(topRow, "from").X;
+            Type(topRow, "txtInput_KeyPressed", 'i');
+            Assert.InRange(i, u + 1, Field<System.Drawing.Point>(topRow, "from").X - 1);
         }
 
         [Fact]
@@ -137,7 +146,8 @@ namespace TerrificTyping.Tests
             speedForm speed = new speedForm();
             speed.Show();
             RichTextBox text = Field<RichTextBox>(speed, "rtb");
-            Assert.Contains(text.Text, Directory.GetFiles("speed", "*.txt").Select(File.ReadAllText));
+            string passage = text.Text;
+            Assert.Contains(passage, Directory.GetFiles("speed", "*.txt").Select(File.ReadAllText));
 
             string start = string.Join(" ", text.Text.Split(' ').Take(3)) + " ";
             foreach (char key in start)
@@ -146,12 +156,17 @@ namespace TerrificTyping.Tests
             }
             Assert.Equal("3", Field<Label>(speed, "Words").Text);
             Assert.True(Field<Timer>(speed, "wpmTimer").Enabled);
+            foreach (char key in passage.Substring(start.Length))
+            {
+                Type(speed, "textBox1_KeyPress", key);
+            }
+            Assert.True(Type(speed, "textBox1_KeyPress", 'x'));
 
             for (int i = 0; i < 60; i++)
             {
                 Raise(speed, "wpmTimer_Tick", EventArgs.Empty);
             }
-            Assert.StartsWith("FINISHED! Your WPM was: 3\n", text.Text);
+            Assert.StartsWith("FINISHED! Your WPM was: " + passage.Count(c => c == ' ') + "\n", text.Text);
         }
 
         [Fact]
