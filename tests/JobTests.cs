@@ -149,7 +149,7 @@ namespace TerrificTyping.Tests
             string passage = text.Text;
             Assert.Contains(passage, Directory.GetFiles("speed", "*.txt").Select(File.ReadAllText));
 
-            string start = string.Join(" ", text.Text.Split(' ').Take(3)) + " ";
+            string start = string.Join(" ", passage.Split(' ').Take(3)) + " ";
             foreach (char key in start)
             {
                 Assert.False(Type(speed, "textBox1_KeyPress", key));
