@@ -277,7 +277,7 @@ namespace TerrificTyping
             this.from = new Point(0, 0);
             this.pic.Refresh();
             this.txtInput.Visible = false;
-            double point_o_four_ptg = ((double)correctKeys) / (missedKeys.Count + correctKeys) * 100;
+            double percentCorrect = ((double)correctKeys) / (missedKeys.Count + correctKeys) * 100;
             ArrayList keyscore = new ArrayList();
             while (missedKeys.Count > 0)
             {
@@ -299,7 +299,7 @@ namespace TerrificTyping
             {
                 mostkeys = keyscore.Count;
             }
-            this.txtText.Text = "Excercise Finished! You got " + point_o_four_ptg + "% of the keys correct.";
+            this.txtText.Text = "Excercise Finished! You got " + percentCorrect + "% of the keys correct.";
 
             if (mostkeys > 0)
             {
