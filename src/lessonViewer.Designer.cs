@@ -176,7 +176,7 @@ namespace TerrificTyping
             }
         }
 
-        public void lolpractice()
+        public void loadPractice()
         {
             Random r = new Random();
             ArrayList problemList = new ArrayList();
@@ -200,7 +200,7 @@ namespace TerrificTyping
             InitializeComponent();
             if (filename == "PRACTICE")
             {
-                lolpractice();
+                loadPractice();
                 return;
             }
             place = 0;
