@@ -185,7 +185,7 @@ namespace TerrificTyping
                 string next_prob = "";
                 for (int j = 0; j < 10; j++)
                 {
-                    next_prob = next_prob + "" + (char)(97 + r.Next(0, 26));
+                    next_prob = next_prob + "" + (char)('a' + r.Next(0, 26));
                 }
                 problemList.Add(next_prob);
             }
